@@ -854,8 +854,8 @@ internal partial class Module1
 		}
 		while (remaining > 0);
 		// The levels are checked from the top down and the first match wins. Example: six
-		// satellites above 45 give 4; five above 45 and none above 40 beyond those give 1 if any
-		// is above 30, since five is not more than five.
+		// satellites above 45 give 4; five above 45 give 2, since five is not more than five for
+		// levels 4 and 3, and all five are above 35.
 		int result = 0;
 		if (above45 > 5)
 		{

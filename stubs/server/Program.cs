@@ -126,11 +126,7 @@ public class LocationStoreStandIn
 				return Answer(operation, ns, ("Lcts", Guids(body, "Grls").Select(g => Find(locations, g)).ToArray()));
 			case "DeleteLocation":
 			case "DeleteLocations":
-				foreach (string grl in operation == "DeleteLocation" ? new[] { Text(body, "Grl") } : Guids(body, "Grls"))
-				{
-					Find(locations, grl);
-					locations.Remove(grl);
-				}
+				Delete(locations, body);
 				return Answer(operation, ns);
 			case "CopyLocation":
 				Copy(Text(body, "Sgrl"), Text(body, "Tgrl"));
@@ -156,11 +152,7 @@ public class LocationStoreStandIn
 				return Answer(operation, ns, ("Tcks", Guids(body, "Grls").Select(g => Content(Find(tracks, g), summary)).ToArray()));
 			case "DeleteTrack":
 			case "DeleteTracks":
-				foreach (string grl in operation == "DeleteTrack" ? new[] { Text(body, "Grl") } : Guids(body, "Grls"))
-				{
-					Find(tracks, grl);
-					tracks.Remove(grl);
-				}
+				Delete(tracks, body);
 				return Answer(operation, ns);
 			case "RetrieveReverseGeocoding":
 				return Answer(operation, ns, ("RGS", Guids(body, "GRLs").Select(g => Geocode(g, body)).ToArray()));
@@ -204,6 +196,16 @@ public class LocationStoreStandIn
 	{
 		Location content = Find(locations, source);
 		locations[target] = new Location { Grl = target, Lat = content.Lat, LatSpecified = content.LatSpecified, Lon = content.Lon, LonSpecified = content.LonSpecified };
+	}
+
+	// Deletes the item of Grl, or those of Grls; an unknown one is a fault.
+	static void Delete<T>(Dictionary<string, T> store, XmlElement body)
+	{
+		foreach (string grl in Child(body, "Grls") == null ? new[] { Text(body, "Grl") } : Guids(body, "Grls"))
+		{
+			Find(store, grl);
+			store.Remove(grl);
+		}
 	}
 
 	static T Find<T>(Dictionary<string, T> store, string grl)
