@@ -37,6 +37,17 @@ public unsafe class ModuleTests
 	}
 
 	[Fact]
+	public void TheProgramStartsItsWindowsAndRatesTheReceiversSatellites()
+	{
+		string path = System.IO.Path.GetTempFileName();
+		System.IO.File.WriteAllLines(path, new[] { "# strength in-use tracked", "36.5 1 1", "31.0 1 0", "50.0 0 1" });
+		var output = new System.IO.StringWriter();
+		Console.SetOut(output);
+		Assert.Equal(0, Module1.Main(new[] { path }));
+		Assert.Contains("Satellites in use: 2, signal level 1, status Fix", output.ToString());
+	}
+
+	[Fact]
 	public void GpsReceptionIsRatedFromTheSatellitesInUse()
 	{
 		CGpsInfo* info = Gps((true, true, 46), (false, true, 50), (true, false, 36), (true, true, 31));
