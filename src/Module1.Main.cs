@@ -22,18 +22,10 @@ internal partial class Module1
 		HiddenWndOpenMainWindow(hiddenWnd);
 		CMainWind* mainWind = (CMainWind*)(*(int*)((byte*)hiddenWnd + 112));
 		Console.WriteLine("Main window: " + *(int*)((byte*)mainWind + 32) + ", initialized " + MainWindOnInitDialog(mainWind));
-		CSatellites* satellites = (CSatellites*)calloc(1u, (uint)sizeof(CSatellites));
-		SatellitesDoDataExchange(satellites, CreatePage(satellites, mainWind));
-		PrintPage("Satellites", satellites);
-		CConfig* config = (CConfig*)calloc(1u, (uint)sizeof(CConfig));
-		ConfigDoDataExchange(config, CreatePage(config, mainWind));
-		PrintPage("Config", config);
-		CLocationPropPage* locationPage = (CLocationPropPage*)calloc(1u, (uint)sizeof(CLocationPropPage));
-		LocationPropPageDoDataExchange(locationPage, CreatePage(locationPage, mainWind));
-		PrintPage("Location", locationPage);
-		CAssistancePropPage* assistancePage = (CAssistancePropPage*)calloc(1u, (uint)sizeof(CAssistancePropPage));
-		AssistancePropPageDoDataExchange(assistancePage, CreatePage(assistancePage, mainWind));
-		PrintPage("Assistance", assistancePage);
+		CSatellites* satellites = OpenPage<CSatellites>("Satellites", mainWind, &SatellitesDoDataExchange);
+		OpenPage<CConfig>("Config", mainWind, &ConfigDoDataExchange);
+		OpenPage<CLocationPropPage>("Location", mainWind, &LocationPropPageDoDataExchange);
+		OpenPage<CAssistancePropPage>("Assistance", mainWind, &AssistancePropPageDoDataExchange);
 		Console.WriteLine("Satellites page active: " + SatellitesOnSetActive(satellites));
 		CGpsInfo* gpsInfo = GpsReceiverRead(args[0]);
 		Console.WriteLine("Satellites in use: " + GpsInfoCountUsedSatellites(gpsInfo) + ", signal level " + GpsInfoGetSignalLevel(gpsInfo) + ", status " + GpsInfoGetStatus(gpsInfo));
@@ -51,19 +43,18 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Creates the page's window under the main window; the data exchange names the page.
+	/// Creates the page's window under the main window and binds its controls through one data
+	/// exchange that names the page.
 	/// </summary>
-	internal unsafe static CDataExchange* CreatePage(void* page, CMainWind* mainWind)
+	internal unsafe static T* OpenPage<T>(string name, CMainWind* mainWind, delegate*<T*, CDataExchange*, void> doDataExchange) where T : unmanaged
 	{
+		T* page = (T*)calloc(1u, (uint)sizeof(T));
 		DialogCreate((CDialog*)page, 0u, (CWnd*)mainWind);
 		CDataExchange* pDX = (CDataExchange*)calloc(1u, (uint)sizeof(CDataExchange));
 		*(int*)((byte*)pDX + 4) = (int)page;
-		return pDX;
-	}
-
-	internal unsafe static void PrintPage(string name, void* page)
-	{
+		doDataExchange(page, pDX);
 		int hWnd = *(int*)((byte*)page + 32);
 		Console.WriteLine(name + " page: window " + hWnd + ", " + Windows.Values.Count(w => w.Parent == hWnd) + " controls bound");
+		return page;
 	}
 }
