@@ -75,7 +75,7 @@ public class LocationStoreStandIn
 			try
 			{
 				request.Load(context.Request.InputStream);
-				answer = Dispatch(request);
+				answer = Dispatch(request, System.Text.RegularExpressions.Regex.Match(context.Request.ContentType ?? "", "action=\"?([^\";]*)").Groups[1].Value);
 				context.Response.StatusCode = 200;
 			}
 			catch (Exception e)
@@ -92,12 +92,13 @@ public class LocationStoreStandIn
 		}
 	}
 
-	string Dispatch(XmlDocument request)
+	// Routes by the SOAP 1.2 action, as the service does; the body is the operation's request.
+	string Dispatch(XmlDocument request, string action)
 	{
 		var names = new XmlNamespaceManager(request.NameTable);
 		names.AddNamespace("s", Soap);
 		var body = (XmlElement)request.SelectSingleNode("/s:Envelope/s:Body/*", names);
-		string operation = body.LocalName.Replace("Request", "");
+		string operation = action.Replace("Request", "");
 		string ns = body.NamespaceURI;
 		if (operation == "Register")
 		{
@@ -164,7 +165,7 @@ public class LocationStoreStandIn
 				}
 				return Answer(operation, ns, ("apv", apv), ("sta", nameof(UpdateState.NoUpdate)), ("url", null));
 		}
-		throw new NotSupportedException("Unknown operation " + body.LocalName + ".");
+		throw new NotSupportedException("Unknown action " + action + ".");
 	}
 
 	Location Store(Location location)
