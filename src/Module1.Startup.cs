@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	/// <summary>
 	/// Native object used while the module starts: its first 4 bytes hold the handle of the
@@ -46,7 +46,7 @@ namespace b
 /// The 4-byte slot of a native object that holds a GCHandle.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct f
+internal struct gcroot
 {
 }
 
@@ -60,27 +60,27 @@ internal enum __enative_startup_state
 internal partial class Module1
 {
 	// Per-process and native initialization done; native start-up run by this module.
-	internal static bool gp;
-	internal static bool gr;
-	internal static bool gv;
+	internal static bool PerProcessDone;
+	internal static bool NativeDone;
+	internal static bool NativeStartedHere;
 	// Running in the default domain.
-	internal static bool gc;
+	internal static bool IsDefaultDomain;
 	// Module initialized; unload work done (0 or 1); references taken by successful starts.
-	internal static int gh;
-	internal static int fx;
-	internal static int gs;
-	internal static b.Progress.State gk;
-	internal static b.Progress.State gf;
-	internal static b.Progress.State gn;
-	internal static b.Progress.State ga;
+	internal static int Initialized;
+	internal static int Uninitialized;
+	internal static int StartReferences;
+	internal static CrtImplementationDetails.Progress.State InitializedVtables;
+	internal static CrtImplementationDetails.Progress.State InitializedNative;
+	internal static CrtImplementationDetails.Progress.State InitializedPerProcess;
+	internal static CrtImplementationDetails.Progress.State InitializedPerAppDomain;
 	// Global lock: handle of the lock object and its reference count.
-	internal unsafe static void* hc;
-	internal static int hd;
+	internal unsafe static void* LockObjectHandle;
+	internal static int LockReferences;
 	// Per-process exit list: begin, end, and capacity in 4-byte units of the bytes allocated.
 	// Exit lists are typed void* here: Mono can't load pointers to function pointers.
-	internal unsafe static void* ha;
-	internal unsafe static void* hb;
-	internal static uint gz;
+	internal unsafe static void* __onexitbegin_m;
+	internal unsafe static void* __onexitend_m;
+	internal static uint __exit_list_size;
 	internal static uint __native_dllmain_reason = uint.MaxValue;
 	internal static uint __native_vcclrit_reason = uint.MaxValue;
 	internal static __enative_startup_state __native_startup_state;
@@ -88,15 +88,15 @@ internal partial class Module1
 	internal unsafe static void* __onexitend_app_domain;
 	internal static uint __exit_list_size_app_domain;
 	// The program's ATL module, ended by the exit handler.
-	internal unsafe static ATL.ak* _AtlModule = (ATL.ak*)calloc(1u, (uint)sizeof(ATL.ak));
+	internal unsafe static ATL.CAtlModuleT* _AtlModule = (ATL.CAtlModuleT*)calloc(1u, (uint)sizeof(ATL.CAtlModuleT));
 
 	/// <summary>
 	/// The module starts itself on first use, as a mixed-mode module's initializer does.
 	/// </summary>
 	unsafe static Module1()
 	{
-		*(int*)((byte*)_AtlModule + 4) = sizeof(ATL.ak);
-		b.LanguageSupport languageSupport;
+		*(int*)((byte*)_AtlModule + 4) = sizeof(ATL.CAtlModuleT);
+		CrtImplementationDetails.LanguageSupport languageSupport;
 		ConstructLanguageSupport(&languageSupport);
 		try
 		{
@@ -109,35 +109,35 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool afy()
+	internal static bool PerProcessNotStarted()
 	{
-		return gn == b.Progress.State.NotStarted;
+		return InitializedPerProcess == CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool afz()
+	internal static bool NativeNotStarted()
 	{
-		return gf == b.Progress.State.NotStarted;
+		return InitializedNative == CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
-	internal unsafe static void agb()
+	internal unsafe static void DoNothingInDefaultDomain()
 	{
 		DoNothing(null);
 	}
 
-	internal unsafe static void agp(b.LanguageSupport* e)
+	internal unsafe static void RunStartupSteps(CrtImplementationDetails.LanguageSupport* e)
 	{
-		gk = b.Progress.State.Started;
-		gc = AppDomain.CurrentDomain.IsDefaultAppDomain();
-		if (gc)
+		InitializedVtables = CrtImplementationDetails.Progress.State.Started;
+		IsDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
+		if (IsDefaultDomain)
 		{
 			InitializeDefaultAppDomain(e);
 		}
-		gk = b.Progress.State.Finished;
-		if (afz() && !gr)
+		InitializedVtables = CrtImplementationDetails.Progress.State.Finished;
+		if (NativeNotStarted() && !NativeDone)
 		{
-			SetMessage((f*)e, "The C++ module failed to load during native initialization.\n");
-			gf = b.Progress.State.Started;
+			SetMessage((gcroot*)e, "The C++ module failed to load during native initialization.\n");
+			InitializedNative = CrtImplementationDetails.Progress.State.Started;
 			// Native start-up already under way elsewhere cannot be joined from here.
 			if (__native_startup_state == __enative_startup_state.__initializing)
 			{
@@ -146,77 +146,78 @@ internal partial class Module1
 			if (__native_startup_state == __enative_startup_state.__uninitialized)
 			{
 				__native_startup_state = __enative_startup_state.__initialized;
-				gv = true;
+				NativeStartedHere = true;
 			}
-			gr = true;
-			gf = b.Progress.State.Finished;
+			NativeDone = true;
+			InitializedNative = CrtImplementationDetails.Progress.State.Finished;
 		}
-		if (afy() && !gp)
+		if (PerProcessNotStarted() && !PerProcessDone)
 		{
-			SetMessage((f*)e, "The C++ module failed to load during process initialization.\n");
-			gn = b.Progress.State.Started;
+			SetMessage((gcroot*)e, "The C++ module failed to load during process initialization.\n");
+			InitializedPerProcess = CrtImplementationDetails.Progress.State.Started;
 			if (_initatexit_m() == 0)
 			{
 				throw new OutOfMemoryException();
 			}
 			RegisterExitHandler();
-			gp = true;
-			gn = b.Progress.State.Finished;
+			PerProcessDone = true;
+			InitializedPerProcess = CrtImplementationDetails.Progress.State.Finished;
 		}
-		SetMessage((f*)e, "The C++ module failed to load during appdomain initialization.\n");
-		ga = b.Progress.State.Started;
+		SetMessage((gcroot*)e, "The C++ module failed to load during appdomain initialization.\n");
+		InitializedPerAppDomain = CrtImplementationDetails.Progress.State.Started;
 		_initatexit_app_domain();
-		ga = b.Progress.State.Finished;
+		InitializedPerAppDomain = CrtImplementationDetails.Progress.State.Finished;
 		RegisterUnloadHandler(e);
-		gh = 1;
+		Initialized = 1;
 	}
 
-	internal static void auz(EventHandler handler)
+	internal static void AddUnloadHandler(EventHandler handler)
 	{
 		AppDomain.CurrentDomain.DomainUnload += handler;
 		AppDomain.CurrentDomain.ProcessExit += handler;
 	}
 
-	internal static void auw(string message, Exception innerException)
+	internal static void ThrowLoadFailure(string message, Exception innerException)
 	{
-		throw new b.ModuleLoadException(message, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(message, innerException);
 	}
 
-	internal static void auy(Exception innerException, Exception cleanupException)
+	internal static void ThrowCleanupFailure(Exception innerException, Exception cleanupException)
 	{
-		throw new b.ModuleLoadException("The C++ module failed to load and then failed to clean up.\n", innerException, cleanupException);
+		throw new CrtImplementationDetails.ModuleLoadException("The C++ module failed to load and then failed to clean up.\n", innerException, cleanupException);
 	}
 
-	internal unsafe static void ags()
+	internal unsafe static void RunSharedTeardown()
 	{
 		UninitializeDefaultDomain(null);
 	}
 
 	/// <summary>
 	/// Adds a function to the per-process exit list, doubling the list when it is full. Slots are
-	/// pointer-sized, so the capacity is the bytes allocated (gz 4-byte units) over the slot size.
+	/// pointer-sized, so the capacity is the bytes allocated (__exit_list_size 4-byte units) over
+	/// the slot size.
 	/// </summary>
 	internal unsafe static int _atexit_m(delegate*<void> function)
 	{
-		if (ha == null)
+		if (__onexitbegin_m == null)
 		{
 			return -1;
 		}
-		long used = (byte*)hb - (byte*)ha;
-		if (used + sizeof(void*) > gz * 4L)
+		long used = (byte*)__onexitend_m - (byte*)__onexitbegin_m;
+		if (used + sizeof(void*) > __exit_list_size * 4L)
 		{
-			ha = Marshal.ReAllocHGlobal((IntPtr)ha, (IntPtr)(gz * 8L)).ToPointer();
-			hb = (byte*)ha + used;
-			gz *= 2;
+			__onexitbegin_m = Marshal.ReAllocHGlobal((IntPtr)__onexitbegin_m, (IntPtr)(__exit_list_size * 8L)).ToPointer();
+			__onexitend_m = (byte*)__onexitbegin_m + used;
+			__exit_list_size *= 2;
 		}
-		*(void**)hb = function;
-		hb = (void**)hb + 1;
+		*(void**)__onexitend_m = function;
+		__onexitend_m = (void**)__onexitend_m + 1;
 		return 0;
 	}
 
 	internal unsafe static void _exit_callback()
 	{
-		RunExitList(ref ha, ref hb);
+		RunExitList(ref __onexitbegin_m, ref __onexitend_m);
 	}
 
 	internal unsafe static void _app_exit_callback()
@@ -247,28 +248,28 @@ internal partial class Module1
 		Marshal.FreeHGlobal((IntPtr)first);
 	}
 
-	internal unsafe static void ahd(object o)
+	internal unsafe static void SetLockObject(object o)
 	{
-		hc = GCHandle.ToIntPtr(GCHandle.Alloc(o)).ToPointer();
+		LockObjectHandle = GCHandle.ToIntPtr(GCHandle.Alloc(o)).ToPointer();
 	}
 
-	internal static object ahe()
+	internal static object GetLockObject()
 	{
 		ValueType handle = GetLockHandle();
 		return handle == null ? null : ((GCHandle)handle).Target;
 	}
 
-	internal unsafe static void ahf()
+	internal unsafe static void FreeLockObject()
 	{
 		ValueType handle = GetLockHandle();
 		if (handle != null)
 		{
 			((GCHandle)handle).Free();
-			hc = null;
+			LockObjectHandle = null;
 		}
 	}
 
-	internal unsafe static void ahr()
+	internal unsafe static void TermAtlModule()
 	{
 		ModuleTerm(_AtlModule);
 	}

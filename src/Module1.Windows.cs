@@ -68,22 +68,22 @@ internal partial class Module1
 		return map;
 	}
 
-	internal unsafe static AFX_MSGMAP* ahz()
+	internal unsafe static AFX_MSGMAP* AssistancePropPageGetThisMessageMap()
 	{
 		return assistanceMessageMap;
 	}
 
-	internal unsafe static AFX_MSGMAP* ald()
+	internal unsafe static AFX_MSGMAP* ConfigGetThisMessageMap()
 	{
 		return configMessageMap;
 	}
 
-	internal unsafe static AFX_MSGMAP* aly()
+	internal unsafe static AFX_MSGMAP* HiddenWndGetThisMessageMap()
 	{
 		return hiddenWndMessageMap;
 	}
 
-	internal unsafe static AFX_MSGMAP* aoe()
+	internal unsafe static AFX_MSGMAP* SatellitesGetThisMessageMap()
 	{
 		return satellitesMessageMap;
 	}
@@ -91,14 +91,14 @@ internal partial class Module1
 	/// <summary>
 	/// Creates the main window and keeps it at offset 112 of the hidden window.
 	/// </summary>
-	internal unsafe static void amf(CHiddenWnd* e)
+	internal unsafe static void HiddenWndCreateMainWindow(CHiddenWnd* e)
 	{
 		CMainWind* mainWindow = (CMainWind*)calloc(1u, (uint)sizeof(CMainWind));
 		*(int*)((byte*)e + 112) = (int)mainWindow;
-		aij((CDialog*)mainWindow, 0, (CWnd*)e);
+		DialogCreateFromTemplate((CDialog*)mainWindow, 0, (CWnd*)e);
 	}
 
-	internal unsafe static void amg(CHiddenWnd* e)
+	internal unsafe static void HiddenWndShowMainWindow(CHiddenWnd* e)
 	{
 		int hWnd = *(int*)(*(int*)((byte*)e + 112) + 32);
 		ShowWindow(hWnd, 9);
@@ -108,7 +108,7 @@ internal partial class Module1
 	/// <summary>
 	/// Redraws the page when it becomes active.
 	/// </summary>
-	internal unsafe static void aof(CSatellites* e, bool bErase)
+	internal unsafe static void SatellitesInvalidate(CSatellites* e, bool bErase)
 	{
 		InvalidateRect(*(int*)((byte*)e + 32), null, bErase ? 1 : 0);
 	}

@@ -33,56 +33,56 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsInitialization()
 	{
-		int needed = ((afy() && !gp) || (afz() && !gr && __native_startup_state == __enative_startup_state.__uninitialized)) ? 1 : 0;
+		int needed = ((PerProcessNotStarted() && !PerProcessDone) || (NativeNotStarted() && !NativeDone && __native_startup_state == __enative_startup_state.__uninitialized)) ? 1 : 0;
 		return needed != 0;
 	}
 
 	internal static void ResetInitialized()
 	{
-		gh = 0;
+		Initialized = 0;
 	}
 
 	internal static void ResetUninitialized()
 	{
-		fx = 0;
+		Uninitialized = 0;
 	}
 
 	internal static void ResetIsDefaultDomain()
 	{
-		gc = false;
+		IsDefaultDomain = false;
 	}
 
 	internal static void ResetInitializedVtables()
 	{
-		gk = b.Progress.State.NotStarted;
+		InitializedVtables = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
 	internal static void ResetInitializedNative()
 	{
-		gf = b.Progress.State.NotStarted;
+		InitializedNative = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
 	internal static void ResetInitializedPerProcess()
 	{
-		gn = b.Progress.State.NotStarted;
+		InitializedPerProcess = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
 	internal static void ResetInitializedPerAppDomain()
 	{
-		ga = b.Progress.State.NotStarted;
+		InitializedPerAppDomain = CrtImplementationDetails.Progress.State.NotStarted;
 	}
 
-	internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* e)
+	internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* e)
 	{
-		SetMessage((f*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		agb();
+		SetMessage((gcroot*)e, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		DoNothingInDefaultDomain();
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void RegisterUnloadHandler(b.LanguageSupport* e)
+	internal unsafe static void RegisterUnloadHandler(CrtImplementationDetails.LanguageSupport* e)
 	{
-		SetMessage((f*)e, "The C++ module failed to load during registration for the unload events.\n");
-		auz(new EventHandler(DomainUnload));
+		SetMessage((gcroot*)e, "The C++ module failed to load during registration for the unload events.\n");
+		AddUnloadHandler(new EventHandler(DomainUnload));
 	}
 
 	internal static void UninitializeAppDomain()
@@ -93,14 +93,14 @@ internal partial class Module1
 	internal unsafe static int UninitializeDefaultDomain(void* cookie)
 	{
 		_exit_callback();
-		gp = false;
-		if (gv)
+		PerProcessDone = false;
+		if (NativeStartedHere)
 		{
 			_cexit();
 			__native_startup_state = __enative_startup_state.__uninitialized;
-			gv = false;
+			NativeStartedHere = false;
 		}
-		gr = false;
+		NativeDone = false;
 		return 0;
 	}
 
@@ -108,53 +108,54 @@ internal partial class Module1
 	[PrePrepareMethod]
 	internal static void DomainUnload(object source, EventArgs arguments)
 	{
-		// The exchange on fx makes unload work run at most once, even if this handler fires more
-		// than once. The shared teardown (ags) runs only when the last reference on gs goes away.
-		if (gh != 0 && Interlocked.Exchange(ref fx, 1) == 0)
+		// The exchange on Uninitialized makes unload work run at most once, even if this handler
+		// fires more than once. The shared teardown runs only when the last reference on
+		// StartReferences goes away.
+		if (Initialized != 0 && Interlocked.Exchange(ref Uninitialized, 1) == 0)
 		{
-			bool lastReference = Interlocked.Decrement(ref gs) == 0;
+			bool lastReference = Interlocked.Decrement(ref StartReferences) == 0;
 			_app_exit_callback();
 			if (lastReference)
 			{
-				ags();
+				RunSharedTeardown();
 			}
 		}
 	}
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal unsafe static void Cleanup(b.LanguageSupport* e, Exception innerException)
+	internal unsafe static void Cleanup(CrtImplementationDetails.LanguageSupport* e, Exception innerException)
 	{
 		try
 		{
 			// Drops the reference taken in InitializeLanguageSupport. If the cleanup itself
 			// throws, both exceptions are passed on together rather than one hiding the other.
-			bool lastReference = Interlocked.Decrement(ref gs) == 0;
+			bool lastReference = Interlocked.Decrement(ref StartReferences) == 0;
 			UninitializeAppDomain();
 			if (lastReference)
 			{
-				ags();
+				RunSharedTeardown();
 			}
 		}
 		catch (Exception cleanupException)
 		{
-			auy(innerException, cleanupException);
+			ThrowCleanupFailure(innerException, cleanupException);
 		}
 		catch
 		{
-			auy(innerException, null);
+			ThrowCleanupFailure(innerException, null);
 		}
 	}
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
-	internal unsafe static void InitializeLanguageSupport(b.LanguageSupport* e)
+	internal unsafe static void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* e)
 	{
 		bool referenced = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetMessage((f*)e, "The C++ module failed to load.\n");
+			SetMessage((gcroot*)e, "The C++ module failed to load.\n");
 			// The increment sits in an empty try's finally so that a thread abort cannot come
 			// between the increment and setting referenced. That keeps Cleanup's decrement paired
 			// with exactly one increment.
@@ -164,12 +165,12 @@ internal partial class Module1
 			}
 			finally
 			{
-				// Takes one reference on gs per successful start; DomainUnload and Cleanup each
-				// release one.
-				Interlocked.Increment(ref gs);
+				// Takes one reference on StartReferences per successful start; DomainUnload and
+				// Cleanup each release one.
+				Interlocked.Increment(ref StartReferences);
 				referenced = true;
 			}
-			agp(e);
+			RunStartupSteps(e);
 		}
 		catch (Exception innerException)
 		{
@@ -179,7 +180,7 @@ internal partial class Module1
 			}
 			// The message reported is whatever the last SetMessage stored, so it names the step
 			// that failed.
-			auw(GetMessage((f*)e), innerException);
+			ThrowLoadFailure(GetMessage((gcroot*)e), innerException);
 		}
 		catch
 		{
@@ -187,19 +188,19 @@ internal partial class Module1
 			{
 				Cleanup(e, null);
 			}
-			auw(GetMessage((f*)e), null);
+			ThrowLoadFailure(GetMessage((gcroot*)e), null);
 		}
 	}
 
-	internal unsafe static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* e)
+	internal unsafe static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* e)
 	{
-		AllocateHandle((f*)e);
+		AllocateHandle((gcroot*)e);
 		return e;
 	}
 
-	internal unsafe static void DestroyLanguageSupport(b.LanguageSupport* e)
+	internal unsafe static void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* e)
 	{
-		FreeHandle((f*)e);
+		FreeHandle((gcroot*)e);
 	}
 
 	/// <summary>
@@ -207,7 +208,7 @@ internal partial class Module1
 	/// wide. FreeHandle zeroes the slot after freeing the handle.
 	/// </summary>
 	[DebuggerStepThrough]
-	internal unsafe static f* AllocateHandle(f* e)
+	internal unsafe static gcroot* AllocateHandle(gcroot* e)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)e = (int)value.ToPointer();
@@ -215,7 +216,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static void FreeHandle(f* e)
+	internal unsafe static void FreeHandle(gcroot* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -224,7 +225,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static f* SetMessage(f* e, string t)
+	internal unsafe static gcroot* SetMessage(gcroot* e, string t)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -232,7 +233,7 @@ internal partial class Module1
 		return e;
 	}
 
-	internal unsafe static string GetMessage(f* e)
+	internal unsafe static string GetMessage(gcroot* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle gCHandle = (GCHandle)value;
@@ -242,9 +243,9 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static ValueType GetLockHandle()
 	{
-		if (hc != null)
+		if (LockObjectHandle != null)
 		{
-			IntPtr value = new IntPtr(hc);
+			IntPtr value = new IntPtr(LockObjectHandle);
 			return (ValueType)GCHandle.FromIntPtr(value);
 		}
 		return null;
@@ -254,7 +255,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		int initialized = (ahe() != null) ? 1 : 0;
+		int initialized = (GetLockObject() != null) ? 1 : 0;
 		return initialized != 0;
 	}
 
@@ -265,11 +266,11 @@ internal partial class Module1
 		if (!IsLockInitialized())
 		{
 			object o = new object();
-			hc = null;
-			ahd(o);
-			hd = 0;
+			LockObjectHandle = null;
+			SetLockObject(o);
+			LockReferences = 0;
 		}
-		hd++;
+		LockReferences++;
 	}
 
 	[DebuggerStepThrough]
@@ -279,7 +280,7 @@ internal partial class Module1
 		bool result = false;
 		if (IsLockInitialized())
 		{
-			Monitor.Enter(ahe());
+			Monitor.Enter(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -292,7 +293,7 @@ internal partial class Module1
 		bool result = false;
 		if (IsLockInitialized())
 		{
-			Monitor.Exit(ahe());
+			Monitor.Exit(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -311,10 +312,10 @@ internal partial class Module1
 	{
 		// The lock is released only when its count reaches zero; every AllocateGlobalLock must be
 		// paired with a ReleaseGlobalLock.
-		hd--;
-		if (hd == 0)
+		LockReferences--;
+		if (LockReferences == 0)
 		{
-			ahf();
+			FreeLockObject();
 		}
 	}
 
@@ -328,9 +329,9 @@ internal partial class Module1
 			// 128 bytes gives 32 slots of 4-byte entries, which matches the list size of 32. The
 			// begin and end pointers are stored encoded; an empty list has both pointers equal.
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			ha = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-			hb = ha;
-			gz = 32u;
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;
@@ -355,7 +356,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle ThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough]
@@ -369,12 +370,12 @@ internal partial class Module1
 
 	internal unsafe static void RegisterExitHandler()
 	{
-		_atexit_m(&ahr);
+		_atexit_m(&TermAtlModule);
 	}
 
 	internal unsafe static CRuntimeClass* AssistancePropPageGetBaseClass()
 	{
-		return bae();
+		return GetPropertyPageClass();
 	}
 
 	internal unsafe static void AssistancePropPageDoDataExchange(CAssistancePropPage* e, CDataExchange* pDX)
@@ -394,17 +395,17 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* AssistancePropPageGetMessageMap(CAssistancePropPage* e)
 	{
-		return ahz();
+		return AssistancePropPageGetThisMessageMap();
 	}
 
 	internal unsafe static void AssistancePropPageOnDestroy(CAssistancePropPage* e)
 	{
-		awj((CWnd*)e);
+		WndDefault((CWnd*)e);
 	}
 
 	internal unsafe static int DialogCreate(CDialog* e, uint nIDTemplate, CWnd* pParentWnd)
 	{
-		return aij(e, (ushort)nIDTemplate, pParentWnd);
+		return DialogCreateFromTemplate(e, (ushort)nIDTemplate, pParentWnd);
 	}
 
 	internal unsafe static int ProgressCtrlSetPos(CProgressCtrl* e, int nPos)
@@ -432,7 +433,7 @@ internal partial class Module1
 
 	internal unsafe static void WndOnTimer(CWnd* e, uint nIDEvent)
 	{
-		awj(e);
+		WndDefault(e);
 	}
 
 	internal unsafe static void DeleteMemory(void* p)
@@ -469,7 +470,7 @@ internal partial class Module1
 	/// <summary>
 	/// Only heap memory is freed; the inline buffer at offset 4 belongs to the object itself.
 	/// </summary>
-	internal unsafe static void FreeConvertedString(ATL.du* e)
+	internal unsafe static void FreeConvertedString(ATL.CW2AEX* e)
 	{
 		sbyte* buffer = (sbyte*)(*(int*)e);
 		// Compares the stored pointer with the inline buffer to tell the two storage cases apart.
@@ -479,7 +480,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static int StringCompareNoCase(ATL.ds* e, sbyte* psz)
+	internal unsafe static int StringCompareNoCase(ATL.CStringT* e, sbyte* psz)
 	{
 		if (psz == null)
 		{
@@ -493,7 +494,7 @@ internal partial class Module1
 	/// four bytes per UTF-16 unit, counting the terminator, which covers most code pages on the
 	/// first try.
 	/// </summary>
-	internal unsafe static void ConvertToMultiByte(ATL.du* e, char* psz, uint nConvertCodePage)
+	internal unsafe static void ConvertToMultiByte(ATL.CW2AEX* e, char* psz, uint nConvertCodePage)
 	{
 		if (psz != null)
 		{
@@ -529,7 +530,7 @@ internal partial class Module1
 	/// Makes sure the buffer can hold nLength characters, and never less than the current length. A
 	/// shared buffer (reference count above 1) is always copied off first, whatever its size.
 	/// </summary>
-	internal unsafe static void StringPrepareWrite(ATL.dv* e, int nLength)
+	internal unsafe static void StringPrepareWrite(ATL.CSimpleStringT* e, int nLength)
 	{
 		ATL.CStringData* data = (ATL.CStringData*)(*(int*)e - 16);
 		int length = *(int*)((byte*)data + 4);
@@ -539,7 +540,7 @@ internal partial class Module1
 		}
 		if (*(int*)((byte*)data + 12) > 1)
 		{
-			akf(e, nLength);
+			StringFork(e, nLength);
 			return;
 		}
 		// Growth doubles capacity up to 1024 and adds 1024 beyond that, but never gives less than
@@ -561,7 +562,7 @@ internal partial class Module1
 			{
 				newLength = nLength;
 			}
-			akg(e, newLength);
+			StringReallocate(e, newLength);
 		}
 	}
 
@@ -685,7 +686,7 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* ConfigGetBaseClass()
 	{
-		return bae();
+		return GetPropertyPageClass();
 	}
 
 	internal unsafe static void ConfigDoDataExchange(CConfig* e, CDataExchange* pDX)
@@ -710,12 +711,12 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* ConfigGetMessageMap(CConfig* e)
 	{
-		return ald();
+		return ConfigGetThisMessageMap();
 	}
 
 	internal unsafe static void ConfigOnDestroy(CConfig* e)
 	{
-		awj((CWnd*)e);
+		WndDefault((CWnd*)e);
 	}
 
 	/// <summary>
@@ -948,13 +949,13 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* HiddenWndGetMessageMap(CHiddenWnd* e)
 	{
-		return aly();
+		return HiddenWndGetThisMessageMap();
 	}
 
 	internal unsafe static void HiddenWndOpenMainWindow(CHiddenWnd* e)
 	{
 		// An absent main window or a destroyed one both count as "no window", because IsWindow(0)
-		// fails; either way amf runs instead of amg.
+		// fails; either way HiddenWndCreateMainWindow runs instead of HiddenWndShowMainWindow.
 		CWnd* mainWindow = (CWnd*)(*(int*)((byte*)e + 112));
 		int hWnd;
 		if (mainWindow != null)
@@ -967,11 +968,11 @@ internal partial class Module1
 		}
 		if (IsWindow(hWnd) == 0)
 		{
-			amf(e);
+			HiddenWndCreateMainWindow(e);
 		}
 		else
 		{
-			amg(e);
+			HiddenWndShowMainWindow(e);
 		}
 	}
 
@@ -979,12 +980,12 @@ internal partial class Module1
 	{
 		KillTimer(*(int*)((byte*)e + 32), (uint)(*(int*)((byte*)e + 108)));
 		KillTimer(*(int*)((byte*)e + 32), (uint)(*(int*)((byte*)e + 132)));
-		awj((CWnd*)e);
+		WndDefault((CWnd*)e);
 	}
 
 	internal unsafe static CRuntimeClass* LocationPropPageGetBaseClass()
 	{
-		return bae();
+		return GetPropertyPageClass();
 	}
 
 	internal unsafe static void LocationPropPageDoDataExchange(CLocationPropPage* e, CDataExchange* pDX)
@@ -1016,17 +1017,17 @@ internal partial class Module1
 
 	internal unsafe static CRuntimeClass* MainWindGetBaseClass()
 	{
-		return bdi();
+		return GetPropertySheetClass();
 	}
 
 	internal unsafe static int MainWindOnInitDialog(CMainWind* e)
 	{
-		return bde((CPropertySheet*)e);
+		return PropertySheetOnInitDialog((CPropertySheet*)e);
 	}
 
 	internal unsafe static CRuntimeClass* SatellitesGetBaseClass()
 	{
-		return bae();
+		return GetPropertyPageClass();
 	}
 
 	internal unsafe static void SatellitesDoDataExchange(CSatellites* e, CDataExchange* pDX)
@@ -1045,13 +1046,13 @@ internal partial class Module1
 
 	internal unsafe static AFX_MSGMAP* SatellitesGetMessageMap(CSatellites* e)
 	{
-		return aoe();
+		return SatellitesGetThisMessageMap();
 	}
 
 	internal unsafe static int SatellitesOnSetActive(CSatellites* e)
 	{
-		aof(e, true);
-		return avx((CPropertyPage*)e);
+		SatellitesInvalidate(e, true);
+		return PropertyPageOnSetActive((CPropertyPage*)e);
 	}
 
 	internal unsafe static int DcEllipse(CDC* e, int x1, int y1, int x2, int y2)
@@ -1087,7 +1088,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void CriticalSectionHolderTerm(ATL.au* e)
+	internal unsafe static void CriticalSectionHolderTerm(ATL.CriticalSectionHolder* e)
 	{
 		ATL.CComAutoDeleteCriticalSection* section = (ATL.CComAutoDeleteCriticalSection*)((byte*)e + 4);
 		ATL.CComAutoDeleteCriticalSection* initialized = (ATL.CComAutoDeleteCriticalSection*)((byte*)section + 24);
@@ -1180,16 +1181,16 @@ internal partial class Module1
 
 	internal unsafe static int ComModuleUpdateRegistryFromResourceS(ATL.CComModule* e, char* lpszRes, int bRegister, ATL._ATL_REGMAP_ENTRY* pMapEntries)
 	{
-		return arx((ATL.CAtlModule*)e, lpszRes, bRegister, pMapEntries);
+		return ModuleUpdateRegistryFromResourceS((ATL.CAtlModule*)e, lpszRes, bRegister, pMapEntries);
 	}
 
 	internal unsafe static int ComModuleUpdateRegistryFromResourceS(ATL.CComModule* e, uint nResID, int bRegister, ATL._ATL_REGMAP_ENTRY* pMapEntries)
 	{
-		return arx((ATL.CAtlModule*)e, nResID, bRegister, pMapEntries);
+		return ModuleUpdateRegistryFromResourceS((ATL.CAtlModule*)e, nResID, bRegister, pMapEntries);
 	}
 
-	internal unsafe static void ModuleTerm(ATL.ak* e)
+	internal unsafe static void ModuleTerm(ATL.CAtlModuleT* e)
 	{
-		apx((ATL.CAtlModule*)e);
+		AtlModuleTerm((ATL.CAtlModule*)e);
 	}
 }

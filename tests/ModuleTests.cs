@@ -80,7 +80,7 @@ public unsafe class ModuleTests
 
 	static void Start()
 	{
-		b.LanguageSupport languageSupport;
+		CrtImplementationDetails.LanguageSupport languageSupport;
 		Module1.ConstructLanguageSupport(&languageSupport);
 		try
 		{
@@ -101,20 +101,20 @@ public unsafe class ModuleTests
 		Module1.ResetInitializedNative();
 		Module1.ResetInitializedPerProcess();
 		Module1.ResetInitializedPerAppDomain();
-		Module1.gp = Module1.gr = false;
-		*(int*)((byte*)Module1._AtlModule + 4) = sizeof(ATL.ak);
+		Module1.PerProcessDone = Module1.NativeDone = false;
+		*(int*)((byte*)Module1._AtlModule + 4) = sizeof(ATL.CAtlModuleT);
 		Start();
 	}
 
 	[Fact]
 	public void ModuleStartsItselfOnFirstUse()
 	{
-		Assert.Equal(1, Module1.gh);
+		Assert.Equal(1, Module1.Initialized);
 		Assert.False(Module1.NeedsInitialization());
-		Assert.Equal(b.Progress.State.Finished, Module1.gn);
+		Assert.Equal(CrtImplementationDetails.Progress.State.Finished, Module1.InitializedPerProcess);
 		Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
 		Assert.True(Module1.IsLockInitialized());
-		Assert.True(Module1.ha != null && Module1.__onexitbegin_app_domain != null);
+		Assert.True(Module1.__onexitbegin_m != null && Module1.__onexitbegin_app_domain != null);
 		Assert.True(Module1.IsSafeForManagedCode());
 	}
 
@@ -123,8 +123,8 @@ public unsafe class ModuleTests
 	{
 		Module1.__native_startup_state = __enative_startup_state.__initializing;
 		Module1.ResetInitializedNative();
-		Module1.gr = false;
-		var failure = Assert.Throws<b.ModuleLoadException>(() => Start());
+		Module1.NativeDone = false;
+		var failure = Assert.Throws<CrtImplementationDetails.ModuleLoadException>(() => Start());
 		Assert.Equal("The C++ module failed to load during native initialization.\n", failure.Message);
 		Assert.IsType<InvalidOperationException>(failure.InnerException);
 		Module1.__native_startup_state = __enative_startup_state.__uninitialized;
@@ -153,17 +153,17 @@ public unsafe class ModuleTests
 	public void DomainUnloadTearsDownOnce()
 	{
 		Restart();
-		while (Module1.gs > 1)
+		while (Module1.StartReferences > 1)
 		{
-			Module1.gs--;
+			Module1.StartReferences--;
 		}
 		exitCalls = 0;
 		Module1._atexit_m(&CountExit);
 		Module1.DomainUnload(null, EventArgs.Empty);
 		Module1.DomainUnload(null, EventArgs.Empty);
 		Assert.Equal(1, exitCalls);
-		Assert.Equal(0, Module1.gs);
-		Assert.False(Module1.gp || Module1.gr);
+		Assert.Equal(0, Module1.StartReferences);
+		Assert.False(Module1.PerProcessDone || Module1.NativeDone);
 		Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
 		Assert.Equal(0, *(int*)((byte*)Module1._AtlModule + 4));
 		Restart();
@@ -192,7 +192,7 @@ public unsafe class ModuleTests
 	[Fact]
 	public void TextIsConvertedToMultiByteInTheFixedBuffer()
 	{
-		ATL.du* converted = New<ATL.du>();
+		ATL.CW2AEX* converted = New<ATL.CW2AEX>();
 		fixed (char* text = "Grüße")
 		{
 			Module1.ConvertToMultiByte(converted, text, 65001u);
@@ -214,7 +214,7 @@ public unsafe class ModuleTests
 	[Fact]
 	public void ConversionBufferMovesToTheHeapAndBackAndRetriesOnError122()
 	{
-		ATL.du* converted = New<ATL.du>();
+		ATL.CW2AEX* converted = New<ATL.CW2AEX>();
 		sbyte* fixedBuffer = (sbyte*)((byte*)converted + 4);
 		*(int*)converted = (int)fixedBuffer;
 		Module1.AllocateConversionBuffer((sbyte**)converted, 200, fixedBuffer, 128);
@@ -232,14 +232,14 @@ public unsafe class ModuleTests
 		Assert.Equal(Encoding.GetEncoding(50220).GetBytes("\u65e5\0"), Bytes(Handle(converted, 0), 9));
 	}
 
-	static ATL.dv* NewString(string text, int capacity, int references)
+	static ATL.CSimpleStringT* NewString(string text, int capacity, int references)
 	{
 		byte* data = (byte*)Module1.calloc(1u, (uint)(16 + capacity + 1));
 		*(int*)(data + 4) = text.Length;
 		*(int*)(data + 8) = capacity;
 		*(int*)(data + 12) = references;
 		System.Runtime.InteropServices.Marshal.Copy(Encoding.ASCII.GetBytes(text), 0, (IntPtr)(data + 16), text.Length);
-		ATL.dv* s = New<ATL.dv>();
+		ATL.CSimpleStringT* s = New<ATL.CSimpleStringT>();
 		*(int*)s = (int)(data + 16);
 		return s;
 	}
@@ -247,23 +247,23 @@ public unsafe class ModuleTests
 	[Fact]
 	public void StringsGrowByDoublingUpTo1024AndSharedOnesAreForked()
 	{
-		ATL.dv* small = NewString("abc", 600, 1);
+		ATL.CSimpleStringT* small = NewString("abc", 600, 1);
 		Module1.StringPrepareWrite(small, 700);
 		Assert.Equal(1200, *(int*)(Handle(small, 0) - 8));
-		ATL.dv* large = NewString("abc", 2000, 1);
+		ATL.CSimpleStringT* large = NewString("abc", 2000, 1);
 		Module1.StringPrepareWrite(large, 2100);
 		Assert.Equal(3024, *(int*)(Handle(large, 0) - 8));
 		Module1.StringPrepareWrite(large, 9000);
 		Assert.Equal(9000, *(int*)(Handle(large, 0) - 8));
 		Assert.Equal("abc", Encoding.ASCII.GetString(Bytes(Handle(large, 0), 3)));
-		ATL.dv* shared = NewString("shared", 10, 2);
+		ATL.CSimpleStringT* shared = NewString("shared", 10, 2);
 		int before = Handle(shared, 0);
 		Module1.StringPrepareWrite(shared, 4);
 		Assert.NotEqual(before, Handle(shared, 0));
 		Assert.Equal(1, *(int*)(before - 4));
 		Assert.Equal(1, *(int*)(Handle(shared, 0) - 4));
 		Assert.Equal("shared", Encoding.ASCII.GetString(Bytes(Handle(shared, 0), 6)));
-		Assert.Equal(0, Module1.StringCompareNoCase((ATL.ds*)shared, (sbyte*)(before)));
+		Assert.Equal(0, Module1.StringCompareNoCase((ATL.CStringT*)shared, (sbyte*)(before)));
 	}
 
 	[Fact]
@@ -272,17 +272,17 @@ public unsafe class ModuleTests
 		Module1.lastError = 5u;
 		Assert.Equal(unchecked((int)0x80070005), Assert.Throws<COleException>(() => Module1.ThrowLastWin32Error()).m_sc);
 		Assert.Throws<CMemoryException>(() => Module1.ThrowOutOfMemory());
-		ATL.dv* text = NewString("Hello", 8, 1);
-		Assert.Equal(unchecked((int)0x80004005), Assert.Throws<COleException>(() => Module1.StringCompareNoCase((ATL.ds*)text, null)).m_sc);
+		ATL.CSimpleStringT* text = NewString("Hello", 8, 1);
+		Assert.Equal(unchecked((int)0x80004005), Assert.Throws<COleException>(() => Module1.StringCompareNoCase((ATL.CStringT*)text, null)).m_sc);
 		fixed (byte* other = Encoding.ASCII.GetBytes("hELLO!\0"))
 		{
-			Assert.True(Module1.StringCompareNoCase((ATL.ds*)text, (sbyte*)other) < 0);
+			Assert.True(Module1.StringCompareNoCase((ATL.CStringT*)text, (sbyte*)other) < 0);
 		}
 	}
 
 	static void CheckBinding(void* page, int first, int[] ids, Action<IntPtr, IntPtr> exchange)
 	{
-		Module1.aij((CDialog*)page, 1, null);
+		Module1.DialogCreateFromTemplate((CDialog*)page, 1, null);
 		CDataExchange* pDX = New<CDataExchange>();
 		*(int*)((byte*)pDX + 4) = (int)page;
 		exchange((IntPtr)page, (IntPtr)pDX);
@@ -308,7 +308,7 @@ public unsafe class ModuleTests
 	public void HiddenWindowOpensOrBringsBackTheMainWindowAndKillsItsTimersOnDestroy()
 	{
 		CHiddenWnd* hidden = New<CHiddenWnd>();
-		Module1.aij((CDialog*)hidden, 1, null);
+		Module1.DialogCreateFromTemplate((CDialog*)hidden, 1, null);
 		Module1.HiddenWndOpenMainWindow(hidden);
 		int first = Handle(hidden, 112);
 		Assert.Equal(Handle(hidden), Module1.Windows[Handle((void*)first)].Parent);
@@ -333,7 +333,7 @@ public unsafe class ModuleTests
 	public void WindowsAreEnabledDrawnAndUpdated()
 	{
 		CWnd* control = New<CWnd>();
-		Module1.aij((CDialog*)control, 1, null);
+		Module1.DialogCreateFromTemplate((CDialog*)control, 1, null);
 		int hWnd = Handle(control);
 		Module1.WndDisable(control);
 		Assert.False(Module1.Windows[hWnd].Enabled);
@@ -348,7 +348,7 @@ public unsafe class ModuleTests
 		Assert.Equal(1, Module1.DcEllipse(dc, 1, 2, 30, 40));
 		Assert.Equal(new[] { 0x77, 1, 2, 30, 40 }, Module1.Ellipses.Last());
 		CSatellites* satellites = New<CSatellites>();
-		Module1.aij((CDialog*)satellites, 1, null);
+		Module1.DialogCreateFromTemplate((CDialog*)satellites, 1, null);
 		Assert.Equal(1, Module1.SatellitesOnSetActive(satellites));
 		Assert.True(Module1.Windows[Handle(satellites)].Invalid);
 		Assert.Equal(1, Module1.MainWindOnInitDialog(New<CMainWind>()));
@@ -375,7 +375,7 @@ public unsafe class ModuleTests
 	[Fact]
 	public void CriticalSectionsAreDeletedOnce()
 	{
-		ATL.au* holder = New<ATL.au>();
+		ATL.CriticalSectionHolder* holder = New<ATL.CriticalSectionHolder>();
 		ATL.CComAutoDeleteCriticalSection* section = (ATL.CComAutoDeleteCriticalSection*)((byte*)holder + 4);
 		Assert.Equal(0, Module1.ComCriticalSectionInit((ATL.CComCriticalSection*)section));
 		*((byte*)section + 24) = 1;

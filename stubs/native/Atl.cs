@@ -10,17 +10,17 @@ namespace ATL
 	/// A conversion result: the buffer pointer, then a 128-byte fixed buffer.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 132)]
-	internal struct du
+	internal struct CW2AEX
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ds
+	internal struct CStringT
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct dv
+	internal struct CSimpleStringT
 	{
 	}
 
@@ -43,7 +43,7 @@ namespace ATL
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
-	internal struct au
+	internal struct CriticalSectionHolder
 	{
 	}
 
@@ -71,7 +71,7 @@ namespace ATL
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 40)]
-	internal struct ak
+	internal struct CAtlModuleT
 	{
 	}
 
@@ -86,7 +86,7 @@ internal partial class Module1
 	/// <summary>
 	/// Gives a shared string its own buffer of nLength characters, keeping its text.
 	/// </summary>
-	internal unsafe static void akf(ATL.dv* e, int nLength)
+	internal unsafe static void StringFork(ATL.CSimpleStringT* e, int nLength)
 	{
 		byte* old = (byte*)(*(int*)e - 16);
 		byte* data = (byte*)calloc(1u, (uint)(16 + nLength + 1));
@@ -110,7 +110,7 @@ internal partial class Module1
 	/// <summary>
 	/// Moves an unshared string to a buffer of nLength characters.
 	/// </summary>
-	internal unsafe static void akg(ATL.dv* e, int nLength)
+	internal unsafe static void StringReallocate(ATL.CSimpleStringT* e, int nLength)
 	{
 		byte* data = (byte*)_recalloc((uint)(*(int*)e - 16), 1u, (uint)(16 + nLength + 1));
 		if (data == null)
@@ -124,12 +124,12 @@ internal partial class Module1
 	/// <summary>
 	/// Registry update from a resource: there is no registry here, so nothing is written.
 	/// </summary>
-	internal unsafe static int arx(ATL.CAtlModule* e, char* lpszRes, int bRegister, ATL._ATL_REGMAP_ENTRY* pMapEntries)
+	internal unsafe static int ModuleUpdateRegistryFromResourceS(ATL.CAtlModule* e, char* lpszRes, int bRegister, ATL._ATL_REGMAP_ENTRY* pMapEntries)
 	{
 		return 0;
 	}
 
-	internal unsafe static int arx(ATL.CAtlModule* e, uint nResID, int bRegister, ATL._ATL_REGMAP_ENTRY* pMapEntries)
+	internal unsafe static int ModuleUpdateRegistryFromResourceS(ATL.CAtlModule* e, uint nResID, int bRegister, ATL._ATL_REGMAP_ENTRY* pMapEntries)
 	{
 		return 0;
 	}
@@ -137,7 +137,7 @@ internal partial class Module1
 	/// <summary>
 	/// Ends the module: cbSize becomes 0.
 	/// </summary>
-	internal unsafe static void apx(ATL.CAtlModule* e)
+	internal unsafe static void AtlModuleTerm(ATL.CAtlModule* e)
 	{
 		*(int*)((byte*)e + 4) = 0;
 	}

@@ -121,12 +121,12 @@ internal partial class Module1
 		return runtimeClass;
 	}
 
-	internal unsafe static CRuntimeClass* bae()
+	internal unsafe static CRuntimeClass* GetPropertyPageClass()
 	{
 		return propertyPageClass;
 	}
 
-	internal unsafe static CRuntimeClass* bdi()
+	internal unsafe static CRuntimeClass* GetPropertySheetClass()
 	{
 		return propertySheetClass;
 	}
@@ -143,7 +143,7 @@ internal partial class Module1
 	/// <summary>
 	/// Default handling: the stand-in's windows do nothing more.
 	/// </summary>
-	internal unsafe static int awj(CWnd* e)
+	internal unsafe static int WndDefault(CWnd* e)
 	{
 		return 0;
 	}
@@ -151,19 +151,19 @@ internal partial class Module1
 	/// <summary>
 	/// Creates the dialog's window from its template ID under the parent.
 	/// </summary>
-	internal unsafe static int aij(CDialog* e, ushort nIDTemplate, CWnd* pParentWnd)
+	internal unsafe static int DialogCreateFromTemplate(CDialog* e, ushort nIDTemplate, CWnd* pParentWnd)
 	{
 		int parent = pParentWnd == null ? 0 : *(int*)((byte*)pParentWnd + 32);
 		*(int*)((byte*)e + 32) = NewWindow(parent, nIDTemplate);
 		return 1;
 	}
 
-	internal unsafe static int avx(CPropertyPage* e)
+	internal unsafe static int PropertyPageOnSetActive(CPropertyPage* e)
 	{
 		return 1;
 	}
 
-	internal unsafe static int bde(CPropertySheet* e)
+	internal unsafe static int PropertySheetOnInitDialog(CPropertySheet* e)
 	{
 		return 1;
 	}
