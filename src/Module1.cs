@@ -33,8 +33,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsInitialization()
 	{
-		int needed = ((PerProcessNotStarted() && !PerProcessDone) || (NativeNotStarted() && !NativeDone && __native_startup_state == __enative_startup_state.__uninitialized)) ? 1 : 0;
-		return needed != 0;
+		return (PerProcessNotStarted() && !PerProcessDone) || (NativeNotStarted() && !NativeDone && __native_startup_state == __enative_startup_state.__uninitialized);
 	}
 
 	internal static void ResetInitialized()
@@ -219,8 +218,8 @@ internal partial class Module1
 	internal unsafe static void FreeHandle(gcroot* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		gCHandle.Free();
+		GCHandle handle = (GCHandle)value;
+		handle.Free();
 		*(int*)e = 0;
 	}
 
@@ -228,16 +227,16 @@ internal partial class Module1
 	internal unsafe static gcroot* SetMessage(gcroot* e, string t)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		gCHandle.Target = t;
+		GCHandle handle = (GCHandle)value;
+		handle.Target = t;
 		return e;
 	}
 
 	internal unsafe static string GetMessage(gcroot* e)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
-		GCHandle gCHandle = (GCHandle)value;
-		return (string)gCHandle.Target;
+		GCHandle handle = (GCHandle)value;
+		return (string)handle.Target;
 	}
 
 	[DebuggerStepThrough]
@@ -245,8 +244,7 @@ internal partial class Module1
 	{
 		if (LockObjectHandle != null)
 		{
-			IntPtr value = new IntPtr(LockObjectHandle);
-			return (ValueType)GCHandle.FromIntPtr(value);
+			return GCHandle.FromIntPtr(new IntPtr(LockObjectHandle));
 		}
 		return null;
 	}
@@ -255,8 +253,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLockInitialized()
 	{
-		int initialized = (GetLockObject() != null) ? 1 : 0;
-		return initialized != 0;
+		return GetLockObject() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -322,9 +319,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m()
 	{
-		bool expected = true;
 		int result = 0;
-		if (AllocateGlobalLock() == expected)
+		if (AllocateGlobalLock())
 		{
 			// 128 bytes gives 32 slots of 4-byte entries, which matches the list size of 32. The
 			// begin and end pointers are stored encoded; an empty list has both pointers equal.
@@ -340,8 +336,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool expected = true;
-		if (AllocateGlobalLock() == expected)
+		if (AllocateGlobalLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
@@ -424,7 +419,7 @@ internal partial class Module1
 			EnterCriticalSection((_RTL_CRITICAL_SECTION*)((byte*)e + 8));
 			return 1;
 		}
-		catch when ((-1073741801 == Marshal.GetExceptionCode()))
+		catch when (-1073741801 == Marshal.GetExceptionCode())
 		{
 		}
 		AfxThrowMemoryException();
@@ -665,7 +660,7 @@ internal partial class Module1
 			InitializeCriticalSection((_RTL_CRITICAL_SECTION*)((byte*)e + 8));
 			return 1;
 		}
-		catch when ((-1073741801 == Marshal.GetExceptionCode()))
+		catch when (-1073741801 == Marshal.GetExceptionCode())
 		{
 		}
 		return 0;
@@ -730,21 +725,20 @@ internal partial class Module1
 		uint remaining = 4u;
 		do
 		{
-			// Any nonzero value counts, not only 1, because the flag is compared unsigned against
-			// zero.
-			if ((uint)(*(int*)((byte*)used - 4)) > 0u)
+			// Any nonzero value counts, not only 1.
+			if (*(int*)((byte*)used - 4) != 0)
 			{
 				count++;
 			}
-			if ((uint)(*(int*)used) > 0u)
+			if (*(int*)used != 0)
 			{
 				count++;
 			}
-			if ((uint)(*(int*)((byte*)used + 4)) > 0u)
+			if (*(int*)((byte*)used + 4) != 0)
 			{
 				count++;
 			}
-			if ((uint)(*(int*)((byte*)used + 8)) > 0u)
+			if (*(int*)((byte*)used + 8) != 0)
 			{
 				count++;
 			}
@@ -772,7 +766,7 @@ internal partial class Module1
 		do
 		{
 			// A satellite not in use adds nothing, however strong its signal.
-			if ((uint)(*(int*)((byte*)used - 4)) > 0u)
+			if (*(int*)((byte*)used - 4) != 0)
 			{
 				// The thresholds are strict: a value of exactly 30.0 does not count as above 30.
 				if (*(double*)((byte*)strength - 8) > 30.0)
@@ -792,7 +786,7 @@ internal partial class Module1
 					above45++;
 				}
 			}
-			if ((uint)(*(int*)used) > 0u)
+			if (*(int*)used != 0)
 			{
 				if (*(double*)strength > 30.0)
 				{
@@ -811,7 +805,7 @@ internal partial class Module1
 					above45++;
 				}
 			}
-			if ((uint)(*(int*)((byte*)used + 4)) > 0u)
+			if (*(int*)((byte*)used + 4) != 0)
 			{
 				if (*(double*)((byte*)strength + 8) > 30.0)
 				{
@@ -830,7 +824,7 @@ internal partial class Module1
 					above45++;
 				}
 			}
-			if ((uint)(*(int*)((byte*)used + 8)) > 0u)
+			if (*(int*)((byte*)used + 8) != 0)
 			{
 				if (*(double*)((byte*)strength + 16) > 30.0)
 				{
@@ -895,37 +889,37 @@ internal partial class Module1
 			// The flag at tracked minus 64 is the same in-use entry that
 			// GpsInfoCountUsedSatellites reads, read here one pass ahead of the matching strength
 			// entry.
-			if ((uint)(*(int*)((byte*)tracked - 64)) > 0u)
+			if (*(int*)((byte*)tracked - 64) != 0)
 			{
 				inUse = true;
 			}
 			// A tracked satellite only gives a signal when its strength is above 0.0; a zero or
 			// negative strength gives none.
-			if ((uint)(*(int*)tracked) > 0u && *(double*)((byte*)strength - 8) > 0.0)
+			if (*(int*)tracked != 0 && *(double*)((byte*)strength - 8) > 0.0)
 			{
 				hasSignal = true;
 			}
-			if ((uint)(*(int*)((byte*)tracked - 60)) > 0u)
+			if (*(int*)((byte*)tracked - 60) != 0)
 			{
 				inUse = true;
 			}
-			if ((uint)(*(int*)((byte*)tracked + 4)) > 0u && *(double*)strength > 0.0)
+			if (*(int*)((byte*)tracked + 4) != 0 && *(double*)strength > 0.0)
 			{
 				hasSignal = true;
 			}
-			if ((uint)(*(int*)((byte*)tracked - 56)) > 0u)
+			if (*(int*)((byte*)tracked - 56) != 0)
 			{
 				inUse = true;
 			}
-			if ((uint)(*(int*)((byte*)tracked + 8)) > 0u && *(double*)((byte*)strength + 8) > 0.0)
+			if (*(int*)((byte*)tracked + 8) != 0 && *(double*)((byte*)strength + 8) > 0.0)
 			{
 				hasSignal = true;
 			}
-			if ((uint)(*(int*)((byte*)tracked - 52)) > 0u)
+			if (*(int*)((byte*)tracked - 52) != 0)
 			{
 				inUse = true;
 			}
-			if ((uint)(*(int*)((byte*)tracked + 12)) > 0u && *(double*)((byte*)strength + 16) > 0.0)
+			if (*(int*)((byte*)tracked + 12) != 0 && *(double*)((byte*)strength + 16) > 0.0)
 			{
 				hasSignal = true;
 			}
@@ -938,11 +932,7 @@ internal partial class Module1
 		// with nothing in use gives SignalNoFix.
 		if (hasSignal)
 		{
-			GpsStatus current = inUse ? GpsStatus.Fix : GpsStatus.SignalNoFix;
-			if (current > GpsStatus.NoSignal)
-			{
-				gpsStatus = current;
-			}
+			gpsStatus = inUse ? GpsStatus.Fix : GpsStatus.SignalNoFix;
 		}
 		return gpsStatus;
 	}
@@ -1012,7 +1002,7 @@ internal partial class Module1
 
 	internal unsafe static HICON__* StaticSetIcon(CStatic* e, HICON__* hIcon)
 	{
-		return (HICON__*)(void*)SendMessageW(*(int*)((byte*)e + 32), 368u, hIcon, 0);
+		return (HICON__*)SendMessageW(*(int*)((byte*)e + 32), 368u, hIcon, 0);
 	}
 
 	internal unsafe static CRuntimeClass* MainWindGetBaseClass()
@@ -1147,7 +1137,7 @@ internal partial class Module1
 			InitializeCriticalSection((_RTL_CRITICAL_SECTION*)e);
 			result = 0;
 		}
-		catch when ((-1073741801 == Marshal.GetExceptionCode()))
+		catch when (-1073741801 == Marshal.GetExceptionCode())
 		{
 			result = -2147024882;
 		}
