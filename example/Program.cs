@@ -1,4 +1,4 @@
-// Runs each web-service job once against the service whose base URL is given.
+// Runs each web-service operation once against the service whose base URL is given.
 using System;
 using System.Linq;
 using local_fendaviogeostoresvcteam;

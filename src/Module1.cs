@@ -224,11 +224,11 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal unsafe static gcroot* SetMessage(gcroot* e, string t)
+	internal unsafe static gcroot* SetMessage(gcroot* e, string message)
 	{
 		IntPtr value = new IntPtr(*(int*)e);
 		GCHandle handle = (GCHandle)value;
-		handle.Target = t;
+		handle.Target = message;
 		return e;
 	}
 
